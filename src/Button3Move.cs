@@ -10,14 +10,14 @@ public class Button3Move : MonoBehaviour {
 	private Image ImaX;
 	private int DemTangToc;
 	private int RandX;
-	private Play3Script Play1S;
+	private Play1Script Play1S;
 	// Use this for initialization
 	void Start () {
-		// The game state is read from the Play3Script on the object named "Main Camera". Update
+		// The game state is read from the Play1Script on the object named "Main Camera". Update
 		// and OnTriggerEnter2D assume that lookup succeeded.
 		Cam = GameObject.Find ("Main Camera");
 		Butt0 = GameObject.Find ("Button0");
-		Play1S = Cam.GetComponent<Play3Script> ();
+		Play1S = Cam.GetComponent<Play1Script> ();
 	}
 	GameObject bt1;
 	GameObject bt2;

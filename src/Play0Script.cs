@@ -449,6 +449,12 @@ public class Play0Script : MonoBehaviour {
                                     if (PlayerPrefs.GetInt ("BaiChon") == 7) {
                                         BaiDuocChon = Bai7;
                                         textSong.text = TenBai7;
+                                    } else if (PlayerPrefs.GetInt ("BaiChon") == 8) {
+                                        BaiDuocChon = Bai8;
+                                        textSong.text = TenBai8;
+                                    } else if (PlayerPrefs.GetInt ("BaiChon") == 9) {
+                                        BaiDuocChon = Bai9;
+                                        textSong.text = TenBai9;
                                     }
                                 }
                             }

@@ -55,6 +55,16 @@ public static class Game
 	public static string Tile(int i) => (ImageOf("Button" + i)?.sprite ?? GameObject.Find("Button" + i).GetComponent<SpriteRenderer>().sprite).name;
 	public static float Y(int i) => GameObject.Find("Button" + i).transform.position.y;
 
+	/// <summary>A play scene's RateClick, MoreGameClick, TopClick and ShareClick, with the scene's four board names.</summary>
+	public static void AssertLinksBoardsAndShare(params string[] boards)
+	{
+		string output = Run("RateClick", "MoreGameClick", "TopClick", "ShareClick").Replace("\r", "");
+		Assert.Contains("open URL market://details?id=", output);
+		Assert.Contains("open URL https://play.google.com/store/apps/developer?id=", output);
+		Assert.Contains($"{boards[0]}: 0\n  {boards[1]}: 0\n  {boards[2]}: 9999\n  {boards[3]}: 9999", output);
+		Assert.Contains("startActivity 'Share Via': action android.intent.action.SEND, type text/plain, subject ", output);
+	}
+
 	/// <summary>The tiles of the row that starts at first that show the sprite.</summary>
 	public static int[] InRow(int first, string sprite) => Enumerable.Range(first, 4).Where(i => Tile(i) == sprite).ToArray();
 }

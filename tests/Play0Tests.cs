@@ -50,11 +50,7 @@ public class Play0Tests
 		Assert.Equal((false, 1f), (Shown("CanvasQuit"), Time.timeScale));
 		Assert.Contains("scene Play0", Run("RePlayClick"));
 		Assert.Equal(3, Pref("SoLanPlay"));
-		string output = Run("RateClick", "MoreGameClick", "TopClick", "ShareClick");
-		Assert.Contains("open URL market://details?id=", output);
-		Assert.Contains("open URL https://play.google.com/store/apps/developer?id=", output);
-		Assert.Contains("YOUR_LEADERBOARD_ID_1: 0\n  YOUR_LEADERBOARD_ID_2: 0\n  YOUR_LEADERBOARD_ID_3: 9999\n  YOUR_LEADERBOARD_ID_4: 9999", output.Replace("\r", ""));
-		Assert.Contains("startActivity 'Share Via': action android.intent.action.SEND, type text/plain, subject ", output);
+		AssertLinksBoardsAndShare("YOUR_LEADERBOARD_ID_1", "YOUR_LEADERBOARD_ID_2", "YOUR_LEADERBOARD_ID_3", "YOUR_LEADERBOARD_ID_4");
 		Assert.Contains("scene Menu", Run("HomeClick"));
 		Restart("Play0");
 		Run("QuitClick");

@@ -171,11 +171,7 @@ public class Play1Tests
 		Assert.Equal((false, 1f), (Shown("CanvasQuit"), Time.timeScale));
 		Assert.Contains("scene Play1", Run("RePlayClick"));
 		Assert.Equal(3, Pref("SoLanPlay"));
-		string output = Run("RateClick", "MoreGameClick", "TopClick", "ShareClick");
-		Assert.Contains("open URL market://details?id=", output);
-		Assert.Contains("open URL https://play.google.com/store/apps/developer?id=", output);
-		Assert.Contains("LEADERBOARD_ID_1: 0\n  LEADERBOARD_ID_2: 0\n  LEADERBOARD_ID_3: 9999\n  LEADERBOARD_ID_4: 9999", output.Replace("\r", ""));
-		Assert.Contains("startActivity 'Share Via': action android.intent.action.SEND, type text/plain, subject ", output);
+		AssertLinksBoardsAndShare("LEADERBOARD_ID_1", "LEADERBOARD_ID_2", "LEADERBOARD_ID_3", "LEADERBOARD_ID_4");
 		Assert.Contains("scene Menu", Run("HomeClick"));
 		Run("Play0Cl", "QuitClick");
 		Assert.True(Engine.Quit);

@@ -52,7 +52,8 @@ public class Play2Tests
 		Assert.True(Round.KetThuc);
 		Assert.Equal("1%", TextOf("ScoreGO"));
 
-		Run("RePlayClick", "Button" + InRow(5, "WhiteS").First() + "Click");
+		Run("RePlayClick");
+		Run("Button" + InRow(5, "WhiteS").First() + "Click");
 		Assert.True(Round.KetThuc);
 		Assert.Equal("0%", TextOf("ScoreGO"));
 	}
@@ -96,11 +97,7 @@ public class Play2Tests
 		Assert.Equal((false, 1f), (Shown("CanvasQuit"), Time.timeScale));
 		Assert.Contains("scene Play2", Run("RePlayClick"));
 		Assert.Equal(3, Pref("SoLanPlay"));
-		string output = Run("RateClick", "MoreGameClick", "TopClick", "ShareClick");
-		Assert.Contains("open URL market://details?id=", output);
-		Assert.Contains("open URL https://play.google.com/store/apps/developer?id=", output);
-		Assert.Contains("YOUR_LEADERBOARD_ID_0: 0\n  YOUR_LEADERBOARD_ID_1: 0\n  YOUR_LEADERBOARD_ID_2: 9999\n  YOUR_LEADERBOARD_ID_3: 9999", output.Replace("\r", ""));
-		Assert.Contains("startActivity 'Share Via': action android.intent.action.SEND, type text/plain, subject ", output);
+		AssertLinksBoardsAndShare("YOUR_LEADERBOARD_ID_0", "YOUR_LEADERBOARD_ID_1", "YOUR_LEADERBOARD_ID_2", "YOUR_LEADERBOARD_ID_3");
 		Assert.Contains("scene Menu", Run("HomeClick"));
 		Run("Play2Cl", "QuitClick");
 		Assert.True(Engine.Quit);

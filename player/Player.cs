@@ -34,12 +34,17 @@ public static class Player
 	public static void Start(string scene)
 	{
 		Engine.Layouts["Menu"] = Menu;
-		Engine.Layouts["Play1"] = () => Play<Play1Script>(20, tile =>
+		Engine.Layouts["Play1"] = () =>
 		{
-			tile.AddComponent<Image>().sprite = SpriteNamed("WhiteS");
-			tile.AddComponent<Button3Move>();
-			tile.AddComponent<Collider2D>().size = TileSize;
-		}, "TextDiamonds", "TextMode");
+			Play<Play1Script>(20, tile =>
+			{
+				tile.AddComponent<Image>().sprite = SpriteNamed("WhiteS");
+				tile.AddComponent<Button3Move>();
+				tile.AddComponent<Collider2D>().size = TileSize;
+			}, "TextDiamonds", "TextMode");
+			// Below the screen, where a row wraps.
+			Make("Button0", 540, -490).AddComponent<Collider2D>().size = new Vector3(1080, 20, 0);
+		};
 		Engine.Layouts["Play2"] = () => Play<Play2Script>(16, tile => tile.AddComponent<Image>().sprite = SpriteNamed("WhiteS"), "TextDiamonds", "TextMode");
 		Engine.Layouts["Play0"] = () => Play<Play0Script>(20, tile => tile.AddComponent<SpriteRenderer>().sprite = SpriteNamed("WhiteS"));
 		Engine.Start(scene);
@@ -156,8 +161,8 @@ public static class Player
 	}
 
 	/// <summary>
-	/// A play scene: tiles as rows of four, 480 high, row Button1-4 lowest; Button100 one row below
-	/// Button1; Button0 below the screen, where a row wraps; the round's canvases and texts.
+	/// A play scene: tiles as rows of four, 480 high, row Button1-4 lowest; with 20 tiles, Button100
+	/// one row below Button1; the round's canvases and texts.
 	/// </summary>
 	static void Play<T>(int tiles, Action<GameObject> tile, params string[] texts) where T : MonoBehaviour, new()
 	{
@@ -169,10 +174,6 @@ public static class Player
 		if (tiles == 20)
 		{
 			Make("Button100", 135, -240);
-		}
-		if (typeof(T) == typeof(Play1Script))
-		{
-			Make("Button0", 540, -490).AddComponent<Collider2D>().size = new Vector3(1080, 20, 0);
 		}
 		foreach (string canvas in new[] { "CanvasGO", "CanvasPlay", "CanvasGuide", "CanvasNen", "CanvasQuit" })
 		{

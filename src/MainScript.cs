@@ -201,6 +201,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 0);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button1CC ()
@@ -210,6 +211,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 1);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button2CC ()
@@ -219,6 +221,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 2);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button3CC ()
@@ -228,6 +231,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 3);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button4CC ()
@@ -237,6 +241,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 4);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button5CC ()
@@ -246,6 +251,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 5);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button6CC ()
@@ -255,6 +261,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 6);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button7CC ()
@@ -264,6 +271,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 7);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button8CC ()
@@ -273,6 +281,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 8);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 
@@ -283,6 +292,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 9);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button10CC ()
@@ -292,6 +302,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 10);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	public void Button11CC ()
@@ -301,6 +312,7 @@ public class MainScript : MonoBehaviour {
 		PlayerPrefs.SetInt ("BaiChon", 11);
 
 		CanSong.enabled = false;
+		AdmobVNTIS._showBanner();
 	}
 
 	// Update is called once per frame
@@ -365,7 +377,7 @@ public class MainScript : MonoBehaviour {
 
 		CanSong.enabled = true;
 
-		// The banner is hidden while the song list is open; Start shows it.
+		// The banner is hidden while the song list is open; picking a song shows it again.
 		AdmobVNTIS._hideBanner();
 
 		// This covers songs 2 to 9, matching ButtonBuy2CL to ButtonBuy9CL. For each bought song
@@ -427,7 +439,7 @@ public class MainScript : MonoBehaviour {
 			imx.sprite = PlayGameGachS ;
 			PlayerPrefs.SetInt ("PlayGame",1);
 
-			if (! DaLogin)
+			if (PlayerPrefs.GetInt ("DaLogin") == 0)
 			{
 				PlayGamesPlatform.Activate();
 				// Authentication finishes asynchronously. Only success writes DaLogin = 1, and

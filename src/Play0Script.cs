@@ -292,32 +292,32 @@ public class Play0Script : MonoBehaviour {
             imx.sprite = WhiteS;
         }
         // Achievements are checked only after a successful sign-in has stored DaLogin. Each Un
-        // flag makes its report happen once per device. The flag is stored before the report's
-        // result comes back.
+        // flag makes its report happen once per device. The flag is stored once the report
+        // succeeds, so a failed report is sent again at the next start.
         if (PlayerPrefs.GetInt ("DaLogin") == 1) {
             if (PlayerPrefs.GetInt ("Un1") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 10) {
-                PlayerPrefs.SetInt ("Un1", 1);
                 Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_1", 100.0, (bool success) => {
+                    if (success) { PlayerPrefs.SetInt ("Un1", 1); }
                 });
             }
             if (PlayerPrefs.GetInt ("Un2") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 100) {
-                PlayerPrefs.SetInt ("Un2", 1);
                 Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_2", 100.0, (bool success) => {
+                    if (success) { PlayerPrefs.SetInt ("Un2", 1); }
                 });
             }
             if (PlayerPrefs.GetInt ("Un3") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 200) {
-                PlayerPrefs.SetInt ("Un3", 1);
                 Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_3", 100.0, (bool success) => {
+                    if (success) { PlayerPrefs.SetInt ("Un3", 1); }
                 });
             }
             if (PlayerPrefs.GetInt ("Un4") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 300) {
-                PlayerPrefs.SetInt ("Un4", 1);
                 Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_4", 100.0, (bool success) => {
+                    if (success) { PlayerPrefs.SetInt ("Un4", 1); }
                 });
             }
             if (PlayerPrefs.GetInt ("Un5") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 500) {
-                PlayerPrefs.SetInt ("Un5", 1);
                 Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_5", 100.0, (bool success) => {
+                    if (success) { PlayerPrefs.SetInt ("Un5", 1); }
                 });
             }
         }

@@ -183,54 +183,43 @@ public class Play1Script : MonoBehaviour {
 			imx = gox.GetComponent<Image> ();
 			imx.sprite = WhiteS;
 		}
-		// Achievements are checked only while signed in. Each flag is stored before reporting and
-		// the callback result is ignored, so each achievement is reported only once.
+		// Achievements are checked only while signed in. Each flag is stored once its report
+		// succeeds, so each achievement is reported until it has been sent once.
 		if (PlayerPrefs.GetInt ("DaLogin") == 1) {
 			if (PlayerPrefs.GetInt ("Un1") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 10) {
-				PlayerPrefs.SetInt ("Un1", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_1", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_1", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un1", 1); } });
 			}
 			if (PlayerPrefs.GetInt ("Un2") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 20) {
-				PlayerPrefs.SetInt ("Un2", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_2", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_2", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un2", 1); } });
 			}
 			if (PlayerPrefs.GetInt ("Un3") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 50) {
-				PlayerPrefs.SetInt ("Un3", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_3", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_3", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un3", 1); } });
 			}
 			if (PlayerPrefs.GetInt ("Un4") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 100) {
-				PlayerPrefs.SetInt ("Un4", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_4", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_4", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un4", 1); } });
 			}
 			if (PlayerPrefs.GetInt ("Un5") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 200) {
-				PlayerPrefs.SetInt ("Un5", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_5", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_5", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un5", 1); } });
 			}
 			if (PlayerPrefs.GetInt ("Un6") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 300) {
-				PlayerPrefs.SetInt ("Un6", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_6", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_6", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un6", 1); } });
 			}
 			if (PlayerPrefs.GetInt ("Un7") == 0 && PlayerPrefs.GetInt ("SoLanPlay") > 500) {
-				PlayerPrefs.SetInt ("Un7", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_7", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_7", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un7", 1); } });
 			}
 			// Reached through the best score in either HighScorePlay0 or HighScorePlay1, the two
 			// keys this scene writes.
 			if (PlayerPrefs.GetInt ("Un8") == 0 && (PlayerPrefs.GetInt ("HighScorePlay0") > 300 || PlayerPrefs.GetInt ("HighScorePlay1") > 300)) {
-				PlayerPrefs.SetInt ("Un8", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_8", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_8", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un8", 1); } });
 			}
 			if (PlayerPrefs.GetInt ("Un9") == 0 && (PlayerPrefs.GetInt ("HighScorePlay0") > 600 || PlayerPrefs.GetInt ("HighScorePlay1") > 600)) {
-				PlayerPrefs.SetInt ("Un9", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_9", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_9", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un9", 1); } });
 			}
 			if (PlayerPrefs.GetInt ("Un10") == 0 && (PlayerPrefs.GetInt ("HighScorePlay2") < 300 || PlayerPrefs.GetInt ("HighScorePlay3") < 300)) {
-				PlayerPrefs.SetInt ("Un10", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_10", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_10", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un10", 1); } });
 			}
 			if (PlayerPrefs.GetInt ("Un11") == 0 && (PlayerPrefs.GetInt ("HighScorePlay2") < 200 || PlayerPrefs.GetInt ("HighScorePlay3") < 200)) {
-				PlayerPrefs.SetInt ("Un11", 1);
-				Social.ReportProgress ("ACHIEVEMENT_ID_11", 100, (bool success) => {});
+				Social.ReportProgress ("ACHIEVEMENT_ID_11", 100, (bool success) => { if (success) { PlayerPrefs.SetInt ("Un11", 1); } });
 			}
 		}
 
@@ -1781,7 +1770,7 @@ public class Play1Script : MonoBehaviour {
 		// The second tap of a two-tile step did not come within TGGiuaHaiPhim (0.2 s). The lowest
 		// black tile on screen is flagged as missed. With no black tile found, blackmindis stays 1
 		// and Button1 blinks.
-		if (KTPhim1 && (Time.time - TGPhim1 > TGGiuaHaiPhim)) {
+		if (KTPhim1 && !KetThuc && (Time.time - TGPhim1 > TGGiuaHaiPhim)) {
 			Speed = 0;
 			// Starts above any on-screen y, so the first black tile found always replaces it.
 			float mindis = 99999.0f;

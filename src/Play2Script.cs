@@ -149,16 +149,15 @@ public class Play2Script : MonoBehaviour
 
         if (PlayerPrefs.GetInt("DaLogin") == 1)
         {
-            // Each UnN flag is latched before reporting, so each achievement is sent at most once.
+            // Each UnN flag is latched once its report succeeds, so each achievement is sent once.
             // It is only sent while logged in.
             if (PlayerPrefs.GetInt("Un1") == 0)
             {
                 if (PlayerPrefs.GetInt("SoLanPlay") > 10)
                 {
-                    PlayerPrefs.SetInt("Un1", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_1", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un1", 1); }
                     });
                 }
             }
@@ -166,10 +165,9 @@ public class Play2Script : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("SoLanPlay") > 20)
                 {
-                    PlayerPrefs.SetInt("Un2", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_2", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un2", 1); }
                     });
                 }
             }
@@ -177,10 +175,9 @@ public class Play2Script : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("SoLanPlay") > 50)
                 {
-                    PlayerPrefs.SetInt("Un3", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_3", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un3", 1); }
                     });
                 }
             }
@@ -188,10 +185,9 @@ public class Play2Script : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("SoLanPlay") > 100)
                 {
-                    PlayerPrefs.SetInt("Un4", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_4", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un4", 1); }
                     });
                 }
             }
@@ -199,10 +195,9 @@ public class Play2Script : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("SoLanPlay") > 200)
                 {
-                    PlayerPrefs.SetInt("Un5", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_5", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un5", 1); }
                     });
                 }
             }
@@ -210,10 +205,9 @@ public class Play2Script : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("SoLanPlay") > 300)
                 {
-                    PlayerPrefs.SetInt("Un6", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_6", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un6", 1); }
                     });
                 }
             }
@@ -221,10 +215,9 @@ public class Play2Script : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("SoLanPlay") > 500)
                 {
-                    PlayerPrefs.SetInt("Un7", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_7", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un7", 1); }
                     });
                 }
             }
@@ -232,10 +225,9 @@ public class Play2Script : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("HighScorePlay0") > 300 || PlayerPrefs.GetInt("HighScorePlay1") > 300)
                 {
-                    PlayerPrefs.SetInt("Un8", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_8", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un8", 1); }
                     });
                 }
             }
@@ -243,10 +235,9 @@ public class Play2Script : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("HighScorePlay0") > 600 || PlayerPrefs.GetInt("HighScorePlay1") > 600)
                 {
-                    PlayerPrefs.SetInt("Un9", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_9", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un9", 1); }
                     });
                 }
             }
@@ -256,10 +247,9 @@ public class Play2Script : MonoBehaviour
                 // the limit.
                 if (PlayerPrefs.GetInt("HighScorePlay2") < 300 || PlayerPrefs.GetInt("HighScorePlay3") < 300)
                 {
-                    PlayerPrefs.SetInt("Un10", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_10", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un10", 1); }
                     });
                 }
             }
@@ -267,10 +257,9 @@ public class Play2Script : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt("HighScorePlay2") < 200 || PlayerPrefs.GetInt("HighScorePlay3") < 200)
                 {
-                    PlayerPrefs.SetInt("Un11", 1);
-
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_11", 100.0f, (bool success) =>
                     {
+                        if (success) { PlayerPrefs.SetInt("Un11", 1); }
                     });
                 }
             }
@@ -1073,7 +1062,7 @@ public class Play2Script : MonoBehaviour
                 CanNen.enabled = false;
             }
         }
-        if (KTPhim1)
+        if (KTPhim1 && !KetThuc)
         {
             // After the 0.2 s window, any tile in the tap row still black counts as missed and
             // ends the round.

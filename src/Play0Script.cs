@@ -341,12 +341,12 @@ public class Play0Script : MonoBehaviour {
         HardGO = GameObject.Find("HardGO");
         ScoreGO = GameObject.Find("ScoreGO");
 
-        Image imgggggggggggggggggggggg = ImageGO.GetComponent<Image>();
-        imgggggggggggggggggggggg.sprite = RedS;
-        Text textggggggggggggggggggggggg = EasyGO.GetComponent<Text> ();
-        textggggggggggggggggggggggg.text = "BEST SCORE: " + PlayerPrefs.GetInt ("HighScorePlay0").ToString ();
-        textggggggggggggggggggggggg = ScoreGO.GetComponent<Text> ();
-        textggggggggggggggggggggggg.text = "";
+        Image im = ImageGO.GetComponent<Image>();
+        im.sprite = RedS;
+        Text te = EasyGO.GetComponent<Text> ();
+        te.text = "BEST SCORE: " + PlayerPrefs.GetInt ("HighScorePlay0").ToString ();
+        te = ScoreGO.GetComponent<Text> ();
+        te.text = "";
 
         Au = GetComponents<AudioSource> ();
         GameObject Ct6 = GameObject.Find("Button6");
@@ -366,21 +366,21 @@ public class Play0Script : MonoBehaviour {
             SoBaiUnlock = 0;
             // Songs are counted by the keys Buy1..Buy9. Only a stored value of exactly 1 counts as
             // unlocked.
-            for (int aib = 1; aib < 10; aib++) {                
-                if (PlayerPrefs.GetInt ("Buy" + aib.ToString ()) == 1) {
+            for (int a = 1; a < 10; a++) {                
+                if (PlayerPrefs.GetInt ("Buy" + a.ToString ()) == 1) {
                     SoBaiUnlock++;
                 }
             }
-            // Unity's integer Random.Range excludes the max, so tdo falls in 1..SoBaiUnlock. The
-            // second loop walks the same Buy keys and takes the tdo-th unlocked song. Example: if
-            // Buy2, Buy5 and Buy7 are set, SoBaiUnlock is 3, and tdo 2 selects song 5.
-            int tdo = Random.Range (1, SoBaiUnlock + 1);
-            int dcm = 0;
-            for (int tb3 = 1; tb3 < 10; tb3++) {
-                if (PlayerPrefs.GetInt ("Buy" + tb3.ToString ()) == 1) {
-                    dcm++;
-                    if (dcm == tdo) {
-                        switch (tb3) {
+            // Unity's integer Random.Range excludes the max, so baihat falls in 1..SoBaiUnlock.
+            // The second loop walks the same Buy keys and takes the baihat-th unlocked song.
+            // Example: if Buy2, Buy5 and Buy7 are set, SoBaiUnlock is 3, and baihat 2 selects song 5.
+            int baihat = Random.Range (1, SoBaiUnlock + 1);
+            int demdem = 0;
+            for (int a = 1; a < 10; a++) {
+                if (PlayerPrefs.GetInt ("Buy" + a.ToString ()) == 1) {
+                    demdem++;
+                    if (demdem == baihat) {
+                        switch (a) {
                         case 1:
                             BaiDuocChon = Bai1;
                             textSong.text = TenBai1;
@@ -531,16 +531,16 @@ public class Play0Script : MonoBehaviour {
                 textnewbest = EasyGO.GetComponent<Text> ();
                 textnewbest.text = "NEW BEST SCORE";
                 KTHighScore = true;
-                Text textggggggggggggggggggggggggg = ScoreGO.GetComponent<Text> ();
-                textggggggggggggggggggggggggg.text = CrScore.ToString ();
+                Text te = ScoreGO.GetComponent<Text> ();
+                te.text = CrScore.ToString ();
                 HSS.Play ();
             } else {
                 img = ImageGO.GetComponent<Image> ();
                 img.sprite = RedS;
-                Text textggggggggggggggggggggggggg = EasyGO.GetComponent<Text> ();
-                textggggggggggggggggggggggggg.text = "BEST SCORE: " + PlayerPrefs.GetInt ("HighScorePlay0").ToString ();
-                textggggggggggggggggggggggggg = ScoreGO.GetComponent<Text> ();
-                textggggggggggggggggggggggggg.text = CrScore.ToString ();
+                Text te = EasyGO.GetComponent<Text> ();
+                te.text = "BEST SCORE: " + PlayerPrefs.GetInt ("HighScorePlay0").ToString ();
+                te = ScoreGO.GetComponent<Text> ();
+                te.text = CrScore.ToString ();
                 FailS.Play ();
             }
         }
@@ -742,8 +742,8 @@ public class Play0Script : MonoBehaviour {
 
     public void PlayFail()
     {        
-        Text textggggggggggggggggggggggggggg = ScoreGO.GetComponent<Text> ();
-        textggggggggggggggggggggggggggg.text = CrScore.ToString ();
+        Text te = ScoreGO.GetComponent<Text> ();
+        te.text = CrScore.ToString ();
         // These are note clips from the PlayPiano table ('^', 'I', 'W'), started together.
         Au[10].Play ();
         Au[30].Play ();

@@ -324,14 +324,14 @@ public class Play2Script : MonoBehaviour
         im6.sprite = BlackS;
 
         int rsN = Random.Range(9, 13);
-        GameObject bt8 = GameObject.Find("Button" + rsN.ToString());
-        Image im8 = bt8.GetComponent<Image>();
-        im8.sprite = BlackS;
+        GameObject btN = GameObject.Find("Button" + rsN.ToString());
+        Image imN = btN.GetComponent<Image>();
+        imN.sprite = BlackS;
 
         int rsM = Random.Range(13, 17);
-        GameObject bt14 = GameObject.Find("Button" + rsM.ToString());
-        Image im14 = bt14.GetComponent<Image>();
-        im14.sprite = BlackS;
+        GameObject btM = GameObject.Find("Button" + rsM.ToString());
+        Image imM = btM.GetComponent<Image>();
+        imM.sprite = BlackS;
 
         // BaiChon 0 means a random bought song, and 1-9 pick a fixed song. Any other value leaves
         // no song chosen for Init.
